@@ -1,0 +1,121 @@
+using System;
+using System.Collections.Concurrent;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace IxviVex.Tests
+{
+    /// <summary>
+    /// One run of the configurator, started through tests/UiDriver in a folder of its own (the
+    /// working directory, HOME and so the saved settings and the logs), and driven line by line.
+    /// </summary>
+    public sealed class Configurator : IDisposable
+    {
+        public static readonly string Root = FindRoot();
+        public static readonly string DriverExe = Path.Combine(Root, "tests", "UiDriver", "bin", "Debug", "net48", "UiDriver.exe");
+
+        private readonly Process _process;
+        private readonly BlockingCollection<string> _answers = new BlockingCollection<string>();
+
+        public string Folder { get; }
+        public List<string> Dialogs { get; } = new List<string>();
+
+        public Configurator(string folder = null, IDictionary<string, string> environment = null)
+        {
+            Folder = folder ?? NewFolder();
+            var start = new ProcessStartInfo("mono", "\"" + DriverExe + "\"")
+            {
+                WorkingDirectory = Folder,
+                UseShellExecute = false,
+                RedirectStandardInput = true,
+                RedirectStandardOutput = true,
+            };
+            start.EnvironmentVariables["HOME"] = Folder;
+            foreach (var pair in environment ?? new Dictionary<string, string>())
+            {
+                start.EnvironmentVariables[pair.Key] = pair.Value;
+            }
+            _process = Process.Start(start);
+            _process.OutputDataReceived += (s, e) =>
+            {
+                if (e.Data == null) _answers.CompleteAdding();
+                else if (e.Data.StartsWith("@@ ")) _answers.Add(e.Data.Substring(3));
+            };
+            _process.BeginOutputReadLine();
+            Assert.Equal("ready", Next());
+        }
+
+        public static string NewFolder()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "smartpower-tests", Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            return folder;
+        }
+
+        private static string FindRoot()
+        {
+            string folder = AppDomain.CurrentDomain.BaseDirectory;
+            while (!File.Exists(Path.Combine(folder, "IxviVex.slnx")))
+            {
+                folder = Path.GetDirectoryName(folder.TrimEnd('/'));
+            }
+            return folder;
+        }
+
+        private string Next()
+        {
+            if (!_answers.TryTake(out string answer, TimeSpan.FromSeconds(90)))
+            {
+                throw new TimeoutException("the configurator did not answer");
+            }
+            return answer;
+        }
+
+        /// <summary>Sends one command; returns its value, after "ok ", and keeps its message boxes.</summary>
+        public string Do(string command)
+        {
+            _process.StandardInput.WriteLine(command);
+            string answer;
+            while ((answer = Next()).StartsWith("dialog "))
+            {
+                Dialogs.Add(answer.Substring(7).Replace("\\n", "\n"));
+            }
+            if (!answer.StartsWith("ok ")) throw new InvalidOperationException(command + ": " + answer);
+            return answer.Substring(3).Replace("\\n", "\n");
+        }
+
+        public string Get(string path) => Do("get " + path);
+
+        public void Click(string button) => Do("call " + button + " PerformClick");
+
+        public string Log => Get("_txtLogWindow.Text");
+
+        /// <summary>Today's daily log of this run, empty while there is none.</summary>
+        public string DailyLog
+        {
+            get
+            {
+                string file = Path.Combine(Folder, "E:\\Grup ArGe", "SmartPower Device Configurator", "Logs", DateTime.Now.ToString("yyyy_MM_dd") + ".log");
+                return File.Exists(file) ? File.ReadAllText(file) : string.Empty;
+            }
+        }
+
+        /// <summary>Closes the window as a user does and waits for the program to end.</summary>
+        public void Close()
+        {
+            if (_process.HasExited) return;
+            Do("quit");
+            Assert.True(_process.WaitForExit(30000), "the configurator did not exit");
+        }
+
+        public void Dispose()
+        {
+            try { Close(); }
+            catch { if (!_process.HasExited) _process.Kill(); }
+        }
+    }
+}
