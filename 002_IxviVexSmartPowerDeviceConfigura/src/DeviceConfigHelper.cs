@@ -202,7 +202,7 @@ namespace IxviVex.SmartPower.DeviceConfigurator
             }
             // parts[0] holds the command part of the reply and parts[1] the static-IP flag. The
             // addresses follow in the order IP, mask, gateway, primary DNS, secondary DNS.
-            string[] parts = message.Split(new char[] { ',' });
+            string[] parts = message.Split(new char[] { ',', ']' });
 
             // Only "0" and "1" are accepted as the flag; anything else throws.
             if (parts[1] == "0")

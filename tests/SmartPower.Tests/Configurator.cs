@@ -35,6 +35,8 @@ namespace IxviVex.Tests
                 RedirectStandardOutput = true,
             };
             start.EnvironmentVariables["HOME"] = Folder;
+            start.EnvironmentVariables["WMI_STANDIN_DIR"] = Path.Combine(Folder, "wmi");
+            start.EnvironmentVariables["LD_PRELOAD"] = Path.Combine(Root, "stubs", "modemlines", "modemlines.so");
             foreach (var pair in environment ?? new Dictionary<string, string>())
             {
                 start.EnvironmentVariables[pair.Key] = pair.Value;
@@ -108,7 +110,7 @@ namespace IxviVex.Tests
         public void Close()
         {
             if (_process.HasExited) return;
-            Do("quit");
+            _process.StandardInput.WriteLine("quit");
             Assert.True(_process.WaitForExit(30000), "the configurator did not exit");
         }
 
