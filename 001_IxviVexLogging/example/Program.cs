@@ -22,7 +22,7 @@ namespace IxviVex.Logging.Example
             Logger.Log("Entry with ids", "device-1", "modem-1");
             Logger.Log(new InvalidOperationException("Example exception"));
             Logger.Log("Custom entry", "Custom", "Example", true);
-            Logger.LogPropertiesOf(new Version(1, 2, 3, 4));
+            Logger.LogPropertiesOf(new StringBuilder("Example", 64));
 
             Logger.LogDeviceComm("Frame sent to device", "device-1");
             ModemLogger.Log("modem-1", "Modem entry");

@@ -1,7 +1,7 @@
 namespace IxviVex.Logging
 {
 	/// <summary>
-	/// The name is prefixed to the message with no separator, for example "Errordisk full".
+	/// The name is prefixed to the message with ": ", for example "Error: disk full".
 	/// </summary>
 	public enum LogMessageType { Info, Warning, Error}
 }

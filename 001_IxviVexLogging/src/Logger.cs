@@ -81,7 +81,7 @@ namespace IxviVex.Logging
 				string logDirectory = Path.Combine(RootFolder, AssemblyProduct, "Logs");
 				foreach (string s in Directory.EnumerateFiles(logDirectory).ToList())
 				{
-					string[] tmp1 = s.Split('\\');
+					string[] tmp1 = s.Split(Path.DirectorySeparatorChar);
 					string tmpFile = tmp1[tmp1.Length - 1];
 					// Daily names such as "2024_01_31.log" are 14 characters long; any name longer
 					// than 25 characters is deleted instead of archived.
@@ -95,18 +95,24 @@ namespace IxviVex.Logging
 							Directory.CreateDirectory(Path.Combine(logDirectory, @"Archive"));
 
 						// Names are parsed as year_month_day. A name that does not split into
-						// three numbers throws, and the catch then ends the whole scan, leaving
-						// any remaining files unprocessed.
-						string[] items = tmpFile.Trim('_').Split('_', '.');
-						if (DateTime.Now.Date != new DateTime(int.Parse(items[0]), int.Parse(items[1]), int.Parse(items[2])))
+						// three numbers throws; the error is logged and the scan goes on.
+						try
 						{
-							List<string> f = tmp1.ToList();
-							// This replaces the file name with "Archive" and appends the name
-							// again, so Logs\x.log becomes Logs\Archive\x.log. File.Move throws if
-							// the target already exists.
-							f[f.Count - 1] = "Archive";
-							f.Add(tmpFile);
-							File.Move(s, string.Join("\\", f));
+							string[] items = tmpFile.Trim('_').Split('_', '.');
+							if (DateTime.Now.Date != new DateTime(int.Parse(items[0]), int.Parse(items[1]), int.Parse(items[2])))
+							{
+								List<string> f = tmp1.ToList();
+								// This replaces the file name with "Archive" and appends the name
+								// again, so Logs\x.log becomes Logs\Archive\x.log. File.Move throws if
+								// the target already exists, and that file is left where it is.
+								f[f.Count - 1] = "Archive";
+								f.Add(tmpFile);
+								File.Move(s, string.Join(Path.DirectorySeparatorChar.ToString(), f));
+							}
+						}
+						catch (Exception ex)
+						{
+							Log(ex);
 						}
 					}
 				}
@@ -168,9 +174,8 @@ namespace IxviVex.Logging
 		}
 
 		/// <summary>
-		/// Unlike the daily overload, this one always overwrites LogFilePath and resets
-		/// _logFileExists. After a call here, the next daily write keeps this path until the date
-		/// changes.
+		/// Unlike the daily overload, this one computes its path on every call, and leaves
+		/// LogFilePath to the daily log.
 		/// </summary>
 		private static void OpenLogFile(string folderName, string fileName)
 		{
@@ -179,15 +184,15 @@ namespace IxviVex.Logging
 			if (!Directory.Exists(logDirectory)) {
 				Directory.CreateDirectory(logDirectory);
 			}
-			LogFilePath = Path.Combine(logDirectory, String.Format("{0:yyyy_MM_dd}.log", DateTime.Now));
+			var logFilePath = Path.Combine(logDirectory, String.Format("{0:yyyy_MM_dd}.log", DateTime.Now));
 			_logFileExists = false;
 
-			_listener = new TextWriterTraceListener(LogFilePath);
+			_listener = new TextWriterTraceListener(logFilePath);
 			Trace.Listeners.Add(_listener);
 			Trace.AutoFlush = true;
 			if (!_logFileExists)
 			{
-				if (!File.Exists(LogFilePath))
+				if (!File.Exists(logFilePath))
 				{
 					lock (LockObject)
 					{
@@ -240,7 +245,7 @@ namespace IxviVex.Logging
 		}
 		public static void Log(string message, LogMessageType type)
 		{
-			WriteTraceMessage(type.ToString() + message);
+			WriteTraceMessage(type.ToString() + ": " + message);
 		}
 
 		public static void Log(StringBuilder sb)
@@ -329,14 +334,14 @@ namespace IxviVex.Logging
 
 		public static void LogPropertiesOf(object obj)
 		{
-			// This lists public instance properties only. A getter that throws, or an indexed
-			// property, makes this method throw.
+			// This lists public instance properties only, indexed properties left out. A getter
+			// that throws makes this method throw.
 			PropertyInfo[] properties = obj.GetType().GetProperties();
 			StringBuilder logMsg = new StringBuilder();
 			logMsg.AppendFormat("Properties of {0}", obj.GetType().Name);
 			logMsg.AppendLine();
 
-			foreach (PropertyInfo property in properties)
+			foreach (PropertyInfo property in properties.Where(p => p.GetIndexParameters().Length == 0))
 			{
 				// Get the property name.
 				string Name = property.Name;
@@ -405,6 +410,7 @@ namespace IxviVex.Logging
 					sb.Length -= 2;
 
 				// If directory or file not exists then create it.
+				Directory.CreateDirectory(logDirectory);
 				try
 				{
 					using (var sw = new StreamWriter(_filePath,true))
@@ -415,9 +421,7 @@ namespace IxviVex.Logging
 				} 
 				catch
                 {
-					// The first write to a missing folder only creates the directory. That entry
-					// is lost, and later writes succeed.
-					Directory.CreateDirectory(logDirectory);
+					// The folder is created above, so a failed write is dropped.
 				}
 
 				// Cleanup runs only during the midnight hour. At most one file is deleted per

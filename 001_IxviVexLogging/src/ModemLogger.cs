@@ -64,8 +64,7 @@ namespace IxviVex.Logging
 				// If directory or file not exists then create it.
 				int tries = 0;
 				// Sharing conflicts are retried every 500 ms, 11 retries in total, before the
-				// entry is dropped. A missing directory drops the entry after the folder is
-				// created.
+				// entry is dropped. A missing directory is created and the write tried again.
 				while ( true)
 				{
 					try
@@ -80,7 +79,7 @@ namespace IxviVex.Logging
 					catch (DirectoryNotFoundException)
 					{
 						Directory.CreateDirectory(logDirectory);
-						break;
+						continue;
 					}
 					catch (IOException)
 					{
