@@ -755,7 +755,11 @@ namespace IxviVex.SmartPower.DeviceConfigurator
                 File.Copy(_driverInstallBatch, Path.Combine(driverExportFolder, _driverInstallBatch), true);
                 File.Copy(_driverHelpFile, Path.Combine(driverExportFolder, _driverHelpFile), true);
 
-                Process.Start(driverExportFolder);
+                // Mono's shell execute never hands a folder on to xdg-open, so it is named there.
+                if (Environment.OSVersion.Platform == PlatformID.Unix)
+                    Process.Start("xdg-open", driverExportFolder);
+                else
+                    Process.Start(driverExportFolder);
             }
             catch (Exception exception)
             {

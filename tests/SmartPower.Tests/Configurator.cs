@@ -24,12 +24,12 @@ namespace IxviVex.Tests
         public string Folder { get; }
         public List<string> Dialogs { get; } = new List<string>();
 
-        public Configurator(string folder = null, IDictionary<string, string> environment = null)
+        public Configurator(string folder = null, IDictionary<string, string> environment = null, string workingDirectory = null)
         {
             Folder = folder ?? NewFolder();
             var start = new ProcessStartInfo("mono", "\"" + DriverExe + "\"")
             {
-                WorkingDirectory = Folder,
+                WorkingDirectory = workingDirectory ?? Folder,
                 UseShellExecute = false,
                 RedirectStandardInput = true,
                 RedirectStandardOutput = true,
