@@ -3,4 +3,4 @@
 set -euo pipefail
 export DEBIAN_FRONTEND=noninteractive
 apt-get update
-apt-get install -y mono-complete xvfb xauth gcc libc6-dev python3 xdg-utils
+apt-get install -y mono-complete xvfb xauth gcc libc6-dev python3 xdg-utils iproute2 iputils-ping

@@ -1,6 +1,6 @@
 #!/usr/bin/env bash
-# Builds and starts the configurator from its output folder, with the device stand-in and the
-# modem-line shim from stubs/ (see README).
+# Builds and starts the configurator from its output folder, in the project's own LAN, with the
+# device stand-in and the modem-line shim from stubs/ (see README). Run as root.
 set -euo pipefail
 root=$(cd "$(dirname "$0")" && pwd)
 dotnet build "$root/IxviVex.slnx" -nologo -v q
@@ -10,4 +10,4 @@ trap 'kill $DEVICE_PID' EXIT
 read -r ready <&"${DEVICE[0]}"
 echo "Device stand-in: $ready"
 cd "$root/002_IxviVexSmartPowerDeviceConfigura/src/bin/Debug/net48"
-LD_PRELOAD="$root/stubs/modemlines/modemlines.so" mono IxviVexSmartPowerDeviceConfigurator.exe
+bash "$root/stubs/lan.sh" env LD_PRELOAD="$root/stubs/modemlines/modemlines.so" mono IxviVexSmartPowerDeviceConfigurator.exe

@@ -24,16 +24,18 @@ namespace IxviVex.Tests
         public string Folder { get; }
         public List<string> Dialogs { get; } = new List<string>();
 
-        public Configurator(string folder = null, IDictionary<string, string> environment = null, string workingDirectory = null)
+        /// <param name="lan">Options for stubs/lan.sh, which then runs the configurator in the
+        /// project's own LAN; null runs it on this machine's network.</param>
+        public Configurator(string folder = null, IDictionary<string, string> environment = null, string workingDirectory = null, string lan = null)
         {
             Folder = folder ?? NewFolder();
-            var start = new ProcessStartInfo("mono", "\"" + DriverExe + "\"")
-            {
-                WorkingDirectory = workingDirectory ?? Folder,
-                UseShellExecute = false,
-                RedirectStandardInput = true,
-                RedirectStandardOutput = true,
-            };
+            var start = lan == null
+                ? new ProcessStartInfo("mono", "\"" + DriverExe + "\"")
+                : new ProcessStartInfo("bash", $"\"{Path.Combine(Root, "stubs", "lan.sh")}\" {lan} mono \"{DriverExe}\"");
+            start.WorkingDirectory = workingDirectory ?? Folder;
+            start.UseShellExecute = false;
+            start.RedirectStandardInput = true;
+            start.RedirectStandardOutput = true;
             start.EnvironmentVariables["HOME"] = Folder;
             start.EnvironmentVariables["WMI_STANDIN_DIR"] = Path.Combine(Folder, "wmi");
             start.EnvironmentVariables["LD_PRELOAD"] = Path.Combine(Root, "stubs", "modemlines", "modemlines.so");
