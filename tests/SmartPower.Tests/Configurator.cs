@@ -20,6 +20,7 @@ namespace IxviVex.Tests
 
         private readonly Process _process;
         private readonly BlockingCollection<string> _answers = new BlockingCollection<string>();
+        private readonly System.Text.StringBuilder _errors = new System.Text.StringBuilder();
 
         public string Folder { get; }
         public List<string> Dialogs { get; } = new List<string>();
@@ -36,6 +37,7 @@ namespace IxviVex.Tests
             start.UseShellExecute = false;
             start.RedirectStandardInput = true;
             start.RedirectStandardOutput = true;
+            start.RedirectStandardError = true;
             start.EnvironmentVariables["HOME"] = Folder;
             start.EnvironmentVariables["WMI_STANDIN_DIR"] = Path.Combine(Folder, "wmi");
             start.EnvironmentVariables["LD_PRELOAD"] = Path.Combine(Root, "stubs", "modemlines", "modemlines.so");
@@ -49,7 +51,9 @@ namespace IxviVex.Tests
                 if (e.Data == null) _answers.CompleteAdding();
                 else if (e.Data.StartsWith("@@ ")) _answers.Add(e.Data.Substring(3));
             };
+            _process.ErrorDataReceived += (s, e) => { lock (_errors) _errors.AppendLine(e.Data); };
             _process.BeginOutputReadLine();
+            _process.BeginErrorReadLine();
             Assert.Equal("ready", Next());
         }
 
@@ -74,7 +78,7 @@ namespace IxviVex.Tests
         {
             if (!_answers.TryTake(out string answer, TimeSpan.FromSeconds(90)))
             {
-                throw new TimeoutException("the configurator did not answer");
+                lock (_errors) throw new TimeoutException("the configurator did not answer: " + _errors);
             }
             return answer;
         }
@@ -113,7 +117,7 @@ namespace IxviVex.Tests
         {
             if (_process.HasExited) return;
             _process.StandardInput.WriteLine("quit");
-            Assert.True(_process.WaitForExit(30000), "the configurator did not exit");
+            Assert.True(_process.WaitForExit(30000), "the configurator did not exit: " + string.Join("|", _answers) + _errors);
         }
 
         public void Dispose()
