@@ -64,6 +64,19 @@ namespace IxviVex.Tests
             return folder;
         }
 
+        /// <summary>
+        /// Puts a command of the given name first in PATH that only appends its arguments to
+        /// &lt;folder&gt;/&lt;name&gt;.args; returns the environment that does so.
+        /// </summary>
+        public static Dictionary<string, string> RecordingCommand(string folder, string name)
+        {
+            string bin = Path.Combine(folder, "bin");
+            Directory.CreateDirectory(bin);
+            File.WriteAllText(Path.Combine(bin, name), $"#!/bin/sh\necho \"$@\" >> \"{folder}/{name}.args\"\n");
+            Process.Start("chmod", "+x \"" + Path.Combine(bin, name) + "\"").WaitForExit();
+            return new Dictionary<string, string> { ["PATH"] = bin + ":" + Environment.GetEnvironmentVariable("PATH") };
+        }
+
         private static string FindRoot()
         {
             string folder = AppDomain.CurrentDomain.BaseDirectory;

@@ -1,6 +1,3 @@
-using System;
-using System.Collections.Generic;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Threading;
@@ -52,10 +49,7 @@ namespace IxviVex.Tests
         {
             // A recording ping stands first in PATH, as the system's would run ("-t" is Windows').
             string folder = Configurator.NewFolder();
-            Directory.CreateDirectory(Path.Combine(folder, "bin"));
-            File.WriteAllText(Path.Combine(folder, "bin", "ping"), "#!/bin/sh\necho \"$@\" >> \"" + folder + "/pinged\"\n");
-            Process.Start("chmod", "+x \"" + Path.Combine(folder, "bin", "ping") + "\"").WaitForExit();
-            var environment = new Dictionary<string, string> { ["PATH"] = Path.Combine(folder, "bin") + ":" + Environment.GetEnvironmentVariable("PATH") };
+            var environment = Configurator.RecordingCommand(folder, "ping");
             using (var app = new Configurator(folder, environment, lan: ""))
             {
                 Discover(app);
@@ -64,8 +58,8 @@ namespace IxviVex.Tests
 
                 Choose(app, 1, 1, "toolStripMenuItemPing");
                 string ip = app.Get("_listViewDiscoveredDevices.Items[1].Text");
-                for (int i = 0; i < 50 && !File.Exists(Path.Combine(folder, "pinged")); i++) Thread.Sleep(100);
-                Assert.Equal(ip + " -t\n", File.ReadAllText(Path.Combine(folder, "pinged")));
+                for (int i = 0; i < 50 && !File.Exists(Path.Combine(folder, "ping.args")); i++) Thread.Sleep(100);
+                Assert.Equal(ip + " -t\n", File.ReadAllText(Path.Combine(folder, "ping.args")));
             }
         }
 

@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using System.IO;
 using Xunit;
 
@@ -13,12 +12,8 @@ namespace IxviVex.Tests
         {
             // A recording xdg-open stands first in PATH, in place of the desktop's file manager.
             string folder = Configurator.NewFolder();
-            string bin = Path.Combine(folder, "bin");
-            Directory.CreateDirectory(bin);
-            File.WriteAllText(Path.Combine(bin, "xdg-open"), "#!/bin/sh\necho \"$@\" >> \"" + folder + "/opened\"\n");
-            System.Diagnostics.Process.Start("chmod", "+x \"" + Path.Combine(bin, "xdg-open") + "\"").WaitForExit();
+            var environment = Configurator.RecordingCommand(folder, "xdg-open");
             string usb = Path.Combine(folder, "Desktop", "Ixvivex_USB");
-            var environment = new Dictionary<string, string> { ["PATH"] = bin + ":" + System.Environment.GetEnvironmentVariable("PATH") };
 
             // As the start command runs it: from the folder that the build copied the files to.
             using (var app = new Configurator(folder, environment, Path.GetDirectoryName(Configurator.DriverExe)))
@@ -32,7 +27,7 @@ namespace IxviVex.Tests
             {
                 Assert.Equal(File.ReadAllBytes(Path.Combine(Path.GetDirectoryName(Configurator.DriverExe), name)), File.ReadAllBytes(Path.Combine(usb, name)));
             }
-            Assert.Contains("Ixvivex_USB", File.ReadAllText(Path.Combine(folder, "opened")));
+            Assert.Contains("Ixvivex_USB", File.ReadAllText(Path.Combine(folder, "xdg-open.args")));
         }
 
         [Fact]
