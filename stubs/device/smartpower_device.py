@@ -34,12 +34,10 @@ class Device:
         self.network = list(DEFAULT_NETWORK)
 
     def reply(self, frame):
-        """Returns the reply to one frame's content (what stands between '[' and ']'), or None."""
+        """Returns the reply to one frame's content (what stands between '[' and ']')."""
         parts = frame.split(",")
         command = parts[0]
         answer = self.answers.get(command)
-        if answer == "NONE":
-            return None
         if answer:
             return "[%s]" % answer
         if command == "0" and len(parts) == 1:
@@ -89,7 +87,7 @@ def main():
     parser.add_argument("--port", help="where to link the serial port (default /dev/ttyACM<first free n>)")
     parser.add_argument("--no-serial", action="store_true", help="network side only")
     parser.add_argument("--answer", action="append", default=[], metavar="CMD=REPLY",
-                        help="answer command CMD with [REPLY] (NOT_SUPPORTED, ERROR), or not at all (NONE)")
+                        help="answer command CMD with [REPLY]: NOT_SUPPORTED or ERROR")
     parser.add_argument("--baud", type=int, default=9600, help="frames sent at another speed go unanswered")
     parser.add_argument("--status", type=int, default=5, help="test status bits: 1 internet, 2 RS-485, 4 optic")
     parser.add_argument("--inputs", type=int, default=8, help="input bits 4 and 8, an inactive input reading 1")
@@ -150,8 +148,7 @@ def main():
                 if termios.tcgetattr(slave)[4] != getattr(termios, "B%d" % options.baud):
                     continue
                 answer = device.reply(frame[frame.rindex(b"[") + 1:].decode("ascii", "replace"))
-                if answer:
-                    os.write(fd, answer.encode("ascii"))
+                os.write(fd, answer.encode("ascii"))
 
 
 if __name__ == "__main__":
