@@ -419,9 +419,10 @@ namespace IxviVex.Logging
 						sw.Close();
 					}
 				} 
-				catch
+				catch (Exception ex)
                 {
-					// The folder is created above, so a failed write is dropped.
+					// The folder is created above; a write that still fails is logged.
+					Log(ex);
 				}
 
 				// Cleanup runs only during the midnight hour. At most one file is deleted per

@@ -62,9 +62,10 @@ namespace IxviVex.Logging
 					sb.Length -= 2;
 
 				// If directory or file not exists then create it.
+				Directory.CreateDirectory(logDirectory);
 				int tries = 0;
 				// Sharing conflicts are retried every 500 ms, 11 retries in total, before the
-				// entry is dropped. A missing directory is created and the write tried again.
+				// entry is dropped. A directory still missing drops the entry after it is created.
 				while ( true)
 				{
 					try
@@ -79,7 +80,7 @@ namespace IxviVex.Logging
 					catch (DirectoryNotFoundException)
 					{
 						Directory.CreateDirectory(logDirectory);
-						continue;
+						break;
 					}
 					catch (IOException)
 					{

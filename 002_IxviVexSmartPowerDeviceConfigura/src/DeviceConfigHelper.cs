@@ -68,6 +68,10 @@ namespace IxviVex.SmartPower.DeviceConfigurator
         public static String GetDeviceId()
         {
             string response = SendMessageToDevice(_readDeviceIdMessage);
+            if (response == ErrorMessage)
+            {
+                throw new Exception(response);
+            }
             int index1 = response.IndexOf(',') + 1;
             int index2 = response.IndexOf(']');
             return response.Substring(index1, index2 - index1);
@@ -194,9 +198,9 @@ namespace IxviVex.SmartPower.DeviceConfigurator
         {
             NetworkSettings networkSettings = new NetworkSettings();
             string message = SendMessageToDevice(_readNetworkSettingsCommand);
-            // A device without network support answers "[NOT_SUPPORTED]", and this is raised as an
-            // exception carrying that text.
-            if (message == NotSupportedMessage)
+            // A device without network support answers "[NOT_SUPPORTED]", and a failing one
+            // "[ERROR]"; either is raised as an exception carrying that text.
+            if (message == NotSupportedMessage || message == ErrorMessage)
             {
                 throw new Exception(message);
             }

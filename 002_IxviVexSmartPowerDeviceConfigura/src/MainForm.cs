@@ -1007,8 +1007,10 @@ namespace IxviVex.SmartPower.DeviceConfigurator
             try
             {
                 string url = string.Format("http://porttest.example:{0}", portNumber.ToString());
-                HttpWebResponse response = (HttpWebResponse)WebRequest.Create(url).GetResponse();
-                var sr = new StreamReader(response.GetResponseStream()).ReadToEnd();
+                string sr;
+                using (HttpWebResponse response = (HttpWebResponse)WebRequest.Create(url).GetResponse())
+                using (var reader = new StreamReader(response.GetResponseStream()))
+                    sr = reader.ReadToEnd();
                 // Both words must appear in the body. Any other reply is shown in full as a
                 // failure. The request is synchronous on the UI thread, and the calling button is
                 // disabled while it runs.

@@ -1,9 +1,9 @@
 #!/usr/bin/env python3
 """Stand-in for the SmartPower port-test server (porttest.example), for a machine with no way out.
 
-Listens on the given ports (default 443 and 4444), plain HTTP, and answers each GET with a short
-page congratulating on reaching the SmartPower server through the port that the request came in
-on. Prints "ready" once it listens.
+Listens on the given ports (default 443 and 4444), plain HTTP/1.1 keeping connections open as web
+servers do, and answers each GET with a short page congratulating on reaching the SmartPower
+server through the port that the request came in on. Prints "ready" once it listens.
 """
 import sys
 import threading
@@ -11,6 +11,8 @@ from http.server import BaseHTTPRequestHandler, ThreadingHTTPServer
 
 
 class Handler(BaseHTTPRequestHandler):
+    protocol_version = "HTTP/1.1"
+
     def do_GET(self):
         port = self.server.server_address[1]
         body = ("<html><body><h1>Tebrikler!</h1><p>SmartPower sunucusuna %d portu "

@@ -70,8 +70,9 @@ namespace IxviVex.Tests
         {
             using (var app = new Configurator(lan: ""))
             {
-                app.Click(button);
-                Assert.Equal(new[] { $"Test başarılı. {port} portu üzerinden erişim sağlandı." }, app.Dialogs);
+                // Three in a row: the server keeps connections open, and two unreleased ones hang the third.
+                for (int i = 0; i < 3; i++) app.Click(button);
+                Assert.Equal(Enumerable.Repeat($"Test başarılı. {port} portu üzerinden erişim sağlandı.", 3), app.Dialogs);
                 Assert.Contains($"Test başarılı. {port} portu", app.Log);
             }
         }
