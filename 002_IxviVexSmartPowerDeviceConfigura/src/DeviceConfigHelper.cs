@@ -87,7 +87,7 @@ namespace IxviVex.SmartPower.DeviceConfigurator
         }
         private static string SendMessageToDevice(string message)
         {
-            string str = null;
+            string response = null;
             var receivedBuffer = new byte[100];
             try
             {
@@ -112,8 +112,7 @@ namespace IxviVex.SmartPower.DeviceConfigurator
                 {
                     // ReadByte throws a TimeoutException when no byte arrives within ReadTimeout;
                     // it is logged below and passed to the caller.
-                    byte b1 = Convert.ToByte(_serialPort.ReadByte());
-                    receivedByte = b1;
+                    receivedByte = Convert.ToByte(_serialPort.ReadByte());
                 }
                 while (receivedByte != Convert.ToByte('['));
                 receivedBuffer[index] = receivedByte;
@@ -122,19 +121,17 @@ namespace IxviVex.SmartPower.DeviceConfigurator
                 // example "[OK]".
                 do
                 {
-                    byte b2 = Convert.ToByte(_serialPort.ReadByte());
-                    receivedByte = b2;
+                    receivedByte = Convert.ToByte(_serialPort.ReadByte());
                     receivedBuffer[index] = receivedByte;
                     ++index;
                 }
                 while (receivedByte != Convert.ToByte(']'));
-                var msg = Encoding.ASCII.GetString(receivedBuffer, 0, index);
-                str = msg;
+                response = Encoding.ASCII.GetString(receivedBuffer, 0, index);
             }
-            catch (Exception ex2)
+            catch (Exception ex)
             {
-                Logger.Log(ex2);
-                throw ex2;
+                Logger.Log(ex);
+                throw ex;
             }
             finally
             {
@@ -153,7 +150,7 @@ namespace IxviVex.SmartPower.DeviceConfigurator
                 catch { }
             }
 
-            return str;
+            return response;
         }
 
         internal static void SetPort(string portName)
@@ -162,7 +159,7 @@ namespace IxviVex.SmartPower.DeviceConfigurator
             {
                 // PortName cannot be changed on an open SerialPort, so any open connection is
                 // closed first.
-                if (_serialPort.IsOpen == true)
+                if (_serialPort.IsOpen)
                 {
                     _serialPort.Close();
                 }
