@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.Linq;
@@ -8,7 +7,6 @@ using System.Text;
 using System.Timers;
 using System.IO;
 using System.Deployment.Application;
-using static System.FormattableString;
 
 namespace IxviVex.Logging
 {
@@ -79,15 +77,15 @@ namespace IxviVex.Logging
 			try
 			{
 				string logDirectory = Path.Combine(RootFolder, AssemblyProduct, "Logs");
-				foreach (string s in Directory.EnumerateFiles(logDirectory).ToList())
+				foreach (string filePath in Directory.EnumerateFiles(logDirectory).ToList())
 				{
-					string[] tmp1 = s.Split(Path.DirectorySeparatorChar);
-					string tmpFile = tmp1[tmp1.Length - 1];
+					string[] pathParts = filePath.Split(Path.DirectorySeparatorChar);
+					string fileName = pathParts[pathParts.Length - 1];
 					// Daily names such as "2024_01_31.log" are 14 characters long; any name longer
 					// than 25 characters is deleted instead of archived.
-					if (tmpFile.Length > 25)
+					if (fileName.Length > 25)
 					{
-						File.Delete(s);
+						File.Delete(filePath);
 					}
 					else
 					{
@@ -98,16 +96,16 @@ namespace IxviVex.Logging
 						// three numbers throws; the error is logged and the scan goes on.
 						try
 						{
-							string[] items = tmpFile.Trim('_').Split('_', '.');
+							string[] items = fileName.Trim('_').Split('_', '.');
 							if (DateTime.Now.Date != new DateTime(int.Parse(items[0]), int.Parse(items[1]), int.Parse(items[2])))
 							{
-								List<string> f = tmp1.ToList();
+								List<string> archivePathParts = pathParts.ToList();
 								// This replaces the file name with "Archive" and appends the name
 								// again, so Logs\x.log becomes Logs\Archive\x.log. File.Move throws if
 								// the target already exists, and that file is left where it is.
-								f[f.Count - 1] = "Archive";
-								f.Add(tmpFile);
-								File.Move(s, string.Join(Path.DirectorySeparatorChar.ToString(), f));
+								archivePathParts[archivePathParts.Count - 1] = "Archive";
+								archivePathParts.Add(fileName);
+								File.Move(filePath, string.Join(Path.DirectorySeparatorChar.ToString(), archivePathParts));
 							}
 						}
 						catch (Exception ex)
@@ -259,11 +257,11 @@ namespace IxviVex.Logging
 
 		public static void Log(Exception ex)
 		{
-			WriteTraceMessage(ex.GetType()?.ToString() + " -> " + ex.Message + NewLine + ex.StackTrace);
+			WriteTraceMessage(ex.GetType().ToString() + " -> " + ex.Message + NewLine + ex.StackTrace);
 		}
 		public static void Log(Exception ex, bool console)
 		{
-			WriteTraceMessage(ex.GetType()?.ToString() + " -> " + ex.Message + NewLine + ex.StackTrace, console);
+			WriteTraceMessage(ex.GetType().ToString() + " -> " + ex.Message + NewLine + ex.StackTrace, console);
 		}
 
 		private static void WriteTraceMessage(string logMessage)
@@ -344,11 +342,11 @@ namespace IxviVex.Logging
 			foreach (PropertyInfo property in properties.Where(p => p.GetIndexParameters().Length == 0))
 			{
 				// Get the property name.
-				string Name = property.Name;
+				string name = property.Name;
 				// Get the property value.
-				object Value = property.GetValue(obj, null);
+				object value = property.GetValue(obj, null);
 				// Write the output.
-				logMsg.AppendFormat("{0}: {1}", Name, Value);
+				logMsg.AppendFormat("{0}: {1}", name, value);
 				logMsg.AppendLine();
 			}
 			WriteTraceMessage(logMsg.ToString());
@@ -383,25 +381,25 @@ namespace IxviVex.Logging
 			WriteTraceMessage(logMsg.ToString(), true);
 		}
 
-		public static void LogDeviceComm(string message, string _commDeviceId)
+		public static void LogDeviceComm(string message, string commDeviceId)
         {
 			StringBuilder sb = new StringBuilder();
 			try
 			{
-				string _filePath;
+				string filePath;
 				sb.Clear().Append(DateTime.Now.ToString("HH:mm:ss ")).Append(message);
 
-				string logDirectory = Path.Combine(RootFolder, AssemblyProduct, "Modem", _commDeviceId);
-				var t = DateTime.Now;
+				string logDirectory = Path.Combine(RootFolder, AssemblyProduct, "Modem", commDeviceId);
+				var timeNow = DateTime.Now;
 				try
 				{ 
 					// This produces a name such as "dev1_20240131.log" under Modem\<deviceId>.
-					var datestr = string.Format("_{0:D4}{1:D2}{2:D2}.log", t.Year, t.Month, t.Day);
-					_filePath = Path.Combine(logDirectory, _commDeviceId + datestr);
+					var datestr = string.Format("_{0:D4}{1:D2}{2:D2}.log", timeNow.Year, timeNow.Month, timeNow.Day);
+					filePath = Path.Combine(logDirectory, commDeviceId + datestr);
 				} 
 				catch
 				{
-					_filePath = Path.Combine(Path.Combine(RootFolder, AssemblyProduct, "Modem"), "Undefined.log");
+					filePath = Path.Combine(Path.Combine(RootFolder, AssemblyProduct, "Modem"), "Undefined.log");
 				}
 				// A message ending in "|X" has those two characters stripped. A message shorter
 				// than two characters plus the 9-character time prefix cannot reach this check,
@@ -413,7 +411,7 @@ namespace IxviVex.Logging
 				Directory.CreateDirectory(logDirectory);
 				try
 				{
-					using (var sw = new StreamWriter(_filePath,true))
+					using (var sw = new StreamWriter(filePath,true))
 					{
 						sw.WriteLine(sb);
 						sw.Close();
@@ -428,7 +426,7 @@ namespace IxviVex.Logging
 				// Cleanup runs only during the midnight hour. At most one file is deleted per
 				// call, and Sort orders by full path, which is chronological because of the
 				// yyyyMMdd suffix.
-				if (t.Hour < 1)
+				if (timeNow.Hour < 1)
 				{
 					List<string> files = Directory.EnumerateFiles(logDirectory).ToList();
 					//Files are not sorted, so the oldest file is not always the first one.
@@ -439,16 +437,10 @@ namespace IxviVex.Logging
 						File.Delete(files[0]);
 					}
 				}
-				return;
 			}
 			catch (Exception ex)
 			{
 				Log(ex);
-				return;
-			}
-			finally
-			{
-                sb = null;
 			}
         }
 	}

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Text;
 using System.Threading.Tasks;
 using System.IO;
-using System.Diagnostics;
 using System.Threading;
 
 namespace IxviVex.Logging
@@ -19,42 +18,42 @@ namespace IxviVex.Logging
 		private static string _fileName = string.Format("_{0:D4}{1:D2}{2:D2}.log", DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day);
 		private static readonly object LockObject = new object();
 
-		public static void Log(string _commDeviceId, string message)
+		public static void Log(string commDeviceId, string message)
 		{
-			LogSync(_commDeviceId, message);
+			LogSync(commDeviceId, message);
 		}
 
 		/// <summary>
 		/// This runs synchronously and returns a completed task, so it can block the caller for up
 		/// to about 5.5 s during retries.
 		/// </summary>
-		public static async Task LogAsync(string _commDeviceId, string message)
+		public static async Task LogAsync(string commDeviceId, string message)
 		{
-			LogSync(_commDeviceId, message);
+			LogSync(commDeviceId, message);
 		}
-		public static void LogSync(string _commDeviceId, string message)
+		public static void LogSync(string commDeviceId, string message)
 		{
 			// A null device id is ignored. Empty or invalid path characters fail later and end up
 			// in Logger.Log.
-			if (_commDeviceId == null) { return; }
+			if (commDeviceId == null) { return; }
 
 			StringBuilder sb = new StringBuilder(500);
 			var timeNow = DateTime.Now;
 			try
 			{
 				sb.Clear().Append(timeNow.ToString("HH:mm:ss ")).Append(message);
-				string _filePath;
+				string filePath;
 
-				string logDirectory = Path.Combine(LogDirectory, _commDeviceId);
+				string logDirectory = Path.Combine(LogDirectory, commDeviceId);
 
 				try
 				{
 					_fileName = string.Format("_{0:D4}{1:D2}{2:D2}.log", timeNow.Year, timeNow.Month, timeNow.Day);
-					_filePath = Path.Combine(logDirectory, _commDeviceId + _fileName);
+					filePath = Path.Combine(logDirectory, commDeviceId + _fileName);
 				} 
 				catch
 					{
-					_filePath = Path.Combine(LogDirectory, "Undefined.log");
+					filePath = Path.Combine(LogDirectory, "Undefined.log");
 				}
 
 				// Check if message is only an exception end part
@@ -70,7 +69,7 @@ namespace IxviVex.Logging
 				{
 					try
 					{
-						using (var sw = new StreamWriter(_filePath, true))
+						using (var sw = new StreamWriter(filePath, true))
 						{
 							sw.WriteLine(sb);
 							sw.Close();
@@ -86,7 +85,7 @@ namespace IxviVex.Logging
 					{
 						if (tries > 10)
 						{
-							Logger.Log($"WaitForFile {_filePath} giving up after 10 tries");
+							Logger.Log($"WaitForFile {filePath} giving up after 10 tries");
 						}
 						else
 						{
@@ -126,16 +125,16 @@ namespace IxviVex.Logging
 			}
 		}
 
-		public static void Log(string _commDeviceId, Exception ex)
+		public static void Log(string commDeviceId, Exception ex)
 		{
 			StringBuilder sb = new StringBuilder(500);
             // The trailing "|X" is stripped again in LogSync, leaving the message ending in the
             // stack trace's newline.
             sb.Append(ex.GetType()).Append(" -> ").AppendLine(ex.Message).AppendLine(ex.StackTrace).Append('|').Append('X');
-			Log(_commDeviceId, sb.ToString());
+			Log(commDeviceId, sb.ToString());
 		}
 
-		private static bool WaitForFile(string fullPath, string _commDeviceId)
+		private static bool WaitForFile(string fullPath, string commDeviceId)
 		{
 			int numTries = 0;
 			while (true)
@@ -154,7 +153,7 @@ namespace IxviVex.Logging
 				}
 				catch (DirectoryNotFoundException )
 				{
-                    Directory.CreateDirectory(Path.Combine(LogDirectory, _commDeviceId));
+                    Directory.CreateDirectory(Path.Combine(LogDirectory, commDeviceId));
                 }
 				catch (FileNotFoundException)
 				{
