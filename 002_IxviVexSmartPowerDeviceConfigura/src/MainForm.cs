@@ -72,7 +72,6 @@ namespace IxviVex.SmartPower.DeviceConfigurator
         /// Matches AddDiscoveryEntry so it can be marshalled onto the UI thread through Invoke.
         /// </summary>
         public delegate void AddTolstDiscoveredDevices(object o);
-        public delegate void AsyncCallback(IAsyncResult ar);
 
         #region Constructor
 
@@ -221,12 +220,12 @@ namespace IxviVex.SmartPower.DeviceConfigurator
                 // Bind to the announce port on all interfaces so device replies to that port
                 // arrive here. Receiving is started once here and re-armed in ReceiveCallback. If
                 // binding fails, no replies are ever received.
-                IPEndPoint e2 = new IPEndPoint(IPAddress.Any, _announcePort);
-                _GlobalUDP.UDPClient.Client.Bind(e2);
+                IPEndPoint localEndPoint = new IPEndPoint(IPAddress.Any, _announcePort);
+                _GlobalUDP.UDPClient.Client.Bind(localEndPoint);
                 _GlobalUDP.UDPClient.EnableBroadcast = true;
                 _GlobalUDP.UDPClient.MulticastLoopback = false;
 
-                _GlobalUDP.UDPClient.BeginReceive(new System.AsyncCallback(ReceiveCallback), _GlobalUDP);
+                _GlobalUDP.UDPClient.BeginReceive(new AsyncCallback(ReceiveCallback), _GlobalUDP);
             }
             catch
             {
@@ -246,13 +245,13 @@ namespace IxviVex.SmartPower.DeviceConfigurator
                 // ports the query never runs.
                 for (int i = 0; i < portList.Length; i++)
                 {
-                    ManagementObjectSearcher mos = new ManagementObjectSearcher(@"root\WMI",
+                    ManagementObjectSearcher searcher = new ManagementObjectSearcher(@"root\WMI",
                                                                 @"SELECT * FROM MSSerial_PortName");
-                    foreach (ManagementObject mj in mos.Get())
+                    foreach (ManagementObject port in searcher.Get())
                     {
-                        if (mj["InstanceName"].ToString().IndexOf("VID_04D8&PID_000A") > -1)
+                        if (port["InstanceName"].ToString().IndexOf("VID_04D8&PID_000A") > -1)
                         {
-                            portName = mj["PortName"].ToString();
+                            portName = port["PortName"].ToString();
                             return portName;                            
                         }
                     }
@@ -580,23 +579,23 @@ namespace IxviVex.SmartPower.DeviceConfigurator
             _btnSetNetworkSettings.Enabled = true;
         }
 
-        private IPAddress ParseIP(TextBox _ipTextbox)
+        private IPAddress ParseIP(TextBox ipTextBox)
         {
             try
             {
                 // The normalized text is written back into the box. On failure the box gets focus
                 // and the exception is rethrown, so the calling handler stops before sending
                 // anything.
-                IPAddress ip = IPAddress.Parse(_ipTextbox.Text);
+                IPAddress ip = IPAddress.Parse(ipTextBox.Text);
                 
-                _ipTextbox.Text = ip.ToString();
+                ipTextBox.Text = ip.ToString();
                 return ip;
             }
             catch (Exception ex)
             {
-                MessageBox.Show(ex.Message + _NL + _ipTextbox.Text, "IP Adresi Format Hatası",
+                MessageBox.Show(ex.Message + _NL + ipTextBox.Text, "IP Adresi Format Hatası",
                     MessageBoxButtons.OK, MessageBoxIcon.Error);
-                _ipTextbox.Focus();
+                ipTextBox.Focus();
                 throw ex;
             }
         }
@@ -677,10 +676,10 @@ namespace IxviVex.SmartPower.DeviceConfigurator
         {
             try
             {
-                int _relay1State = _chkRelay1.Checked ? 1 : 0;
-                int _relay2State = _chkRelay2.Checked ? 1 : 0;
+                int relay1State = _chkRelay1.Checked ? 1 : 0;
+                int relay2State = _chkRelay2.Checked ? 1 : 0;
                 // Any change to either relay box sends both relay states together.
-                string result = DeviceConfigHelper.IOStatus(_relay1State, _relay2State);
+                string result = DeviceConfigHelper.IOStatus(relay1State, relay2State);
                 AppendLogMessage(result);
 
                 // Here the reply is searched for the not-supported or error text. The other
@@ -699,14 +698,14 @@ namespace IxviVex.SmartPower.DeviceConfigurator
                 var lIndex = result.IndexOf(']', 0);
                 string status = result.Substring(fIndex, lIndex - fIndex);
 
-                byte status1 = byte.Parse(status);
+                byte statusByte = byte.Parse(status);
 
                 // The reply's status byte carries input 1 in bit 2 (0x04) and input 2 in bit 3
                 // (0x08); masking and dividing by the mask gives 0 or 1. For example, with
                 // "[..,4]" i1 is 1 and i2 is 0 before the inversion below. After it, Input 1 shows
                 // unchecked and Input 2 checked.
-                int i1 = (status1 & _in1Mask) / _in1Mask;
-                int i2 = (status1 & _in2Mask) / _in2Mask;
+                int i1 = (statusByte & _in1Mask) / _in1Mask;
+                int i2 = (statusByte & _in2Mask) / _in2Mask;
 
                 // Üzerindeki durumun tersi okunuyor. Aktif iken 0 pasif iken 1
                 i1 = i1 ^ 1;
@@ -714,8 +713,8 @@ namespace IxviVex.SmartPower.DeviceConfigurator
 
                 // Only the relay boxes are wired to this handler, so setting the input boxes does
                 // not send another command.
-                _chkInput1.Checked = i1 > 0 ? true : false;
-                _chkInput2.Checked = i2 > 0 ? true : false;                
+                _chkInput1.Checked = i1 > 0;
+                _chkInput2.Checked = i2 > 0;                
             }
             catch (Exception ex)
             {
@@ -773,25 +772,25 @@ namespace IxviVex.SmartPower.DeviceConfigurator
 
         public void AddDiscoveryEntry(object o)
         {
-            string[] strs = ((string)o).Split(new char[] { '\n' });
+            string[] fields = ((string)o).Split(new char[] { '\n' });
 
             // The request broadcast here also reaches this socket, which listens on the same port.
             // A packet with a line equal to the request text is dropped so it is not listed as a
             // device. The check runs before trimming, so the line must match exactly.
-            if (strs.Contains(_discoveryMsg))
+            if (fields.Contains(_discoveryMsg))
             {
                 return;
             }
 
             // Boşlukları trimle
-            for (int i = 0; i < strs.Length; i++)
+            for (int i = 0; i < fields.Length; i++)
             {
-                strs[i] = strs[i].Trim();
+                fields[i] = fields[i].Trim();
             }
                         
             // Fields fill the columns in order: IP, device name, MAC, other. Any fields beyond the
             // fourth are not shown.
-            _listViewDiscoveredDevices.Items.Add(new ListViewItem(strs));
+            _listViewDiscoveredDevices.Items.Add(new ListViewItem(fields));
         }
 
         public void ReceiveCallback(IAsyncResult ar)
@@ -808,7 +807,7 @@ namespace IxviVex.SmartPower.DeviceConfigurator
             // Re-arm before the UI update so the next datagram is already being received even if
             // Invoke throws. This callback runs off the UI thread, so the list is only touched
             // through Invoke.
-            state.UDPClient.BeginReceive(new System.AsyncCallback(this.ReceiveCallback), state);
+            state.UDPClient.BeginReceive(new AsyncCallback(this.ReceiveCallback), state);
 
             // Gelen mesajlar Invoke metodu ile arayüze gönderiliyor.
             _listViewDiscoveredDevices.Invoke(new AddTolstDiscoveredDevices(AddDiscoveryEntry), new object[] { str });
@@ -821,9 +820,9 @@ namespace IxviVex.SmartPower.DeviceConfigurator
 
         private IPAddress GetLocalIPAddress()
         {
-            IPAddress[] AllIPs = Dns.GetHostEntry(Dns.GetHostName()).AddressList;
+            IPAddress[] addresses = Dns.GetHostEntry(Dns.GetHostName()).AddressList;
 
-            foreach (IPAddress ip in AllIPs)
+            foreach (IPAddress ip in addresses)
             {
                 if (ip.AddressFamily == AddressFamily.InterNetwork)
                 {
@@ -848,7 +847,7 @@ namespace IxviVex.SmartPower.DeviceConfigurator
                 if (localIp != null)
                 {
                     byte[] addrBytes = localIp.GetAddressBytes();
-                    addrBytes[3] = (byte)255;
+                    addrBytes[3] = 255;
 
                     IPAddress broadcastIP = new IPAddress(addrBytes);
 
@@ -1007,14 +1006,14 @@ namespace IxviVex.SmartPower.DeviceConfigurator
             try
             {
                 string url = string.Format("http://porttest.example:{0}", portNumber.ToString());
-                string sr;
+                string responseText;
                 using (HttpWebResponse response = (HttpWebResponse)WebRequest.Create(url).GetResponse())
                 using (var reader = new StreamReader(response.GetResponseStream()))
-                    sr = reader.ReadToEnd();
+                    responseText = reader.ReadToEnd();
                 // Both words must appear in the body. Any other reply is shown in full as a
                 // failure. The request is synchronous on the UI thread, and the calling button is
                 // disabled while it runs.
-                if (sr.Contains("Tebrikler") && sr.Contains("SmartPower"))
+                if (responseText.Contains("Tebrikler") && responseText.Contains("SmartPower"))
                 {
                     _logMsg = string.Format("Test başarılı. {0} portu üzerinden erişim sağlandı.", portNumber.ToString());
                     MessageBox.Show(_logMsg);
@@ -1022,7 +1021,7 @@ namespace IxviVex.SmartPower.DeviceConfigurator
                 }
                 else
                 {
-                    _logMsg = string.Format("Test Başarısız! Alınan cevap: {0}", sr);
+                    _logMsg = string.Format("Test Başarısız! Alınan cevap: {0}", responseText);
                     MessageBox.Show(_logMsg);
                     AppendLogMessage(_logMsg);
                 }
