@@ -9,5 +9,5 @@ coproc DEVICE { exec python3 "$root/stubs/device/smartpower_device.py"; }
 trap 'kill $DEVICE_PID' EXIT
 read -r ready <&"${DEVICE[0]}"
 echo "Device stand-in: $ready"
-cd "$root/002_IxviVexSmartPowerDeviceConfigura/src/bin/Debug/net48"
+cd "$root/IxviVex.SmartPower.DeviceConfigurator/src/bin/Debug/net48"
 bash "$root/stubs/lan.sh" env LD_PRELOAD="$root/stubs/modemlines/modemlines.so" mono IxviVexSmartPowerDeviceConfigurator.exe

@@ -24,7 +24,7 @@ namespace IxviVex.Tests
             {
                 File.WriteAllText(Path.Combine(Product, "Logs", name), name);
             }
-            var start = new ProcessStartInfo("mono", "\"" + Path.Combine(Configurator.Root, "001_IxviVexLogging", "example", "bin", "Debug", "net48", "LoggingExample.exe") + "\"")
+            var start = new ProcessStartInfo("mono", "\"" + Path.Combine(Configurator.Root, "IxviVex.Logging", "example", "bin", "Debug", "net48", "LoggingExample.exe") + "\"")
             {
                 WorkingDirectory = folder,
                 UseShellExecute = false,
